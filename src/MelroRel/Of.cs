@@ -1,0 +1,23 @@
+namespace MelroRel
+{
+    /// <summary>
+    /// Of enumeration.
+    /// </summary>
+    public enum Of
+    {
+        /// <summary>
+        /// Empty
+        /// </summary>
+        Empty,
+        
+        /// <summary>
+        /// Kaynass.
+        /// </summary>
+        Kaynass,
+        
+        /// <summary>
+        /// Kaynslay.
+        /// </summary>
+        Kaynslay
+    }
+}
