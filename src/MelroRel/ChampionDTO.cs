@@ -131,6 +131,63 @@ namespace MelroRel
   }
 
   /// <summary>
+  /// Champion image/memory information.
+  /// </summary>
+  public class Image
+  {
+    /// <summary>
+    /// File name of the icon under img/champion.
+    /// </summary>
+    public string Full { get; set; }
+  }
+
+  /// <summary>
+  /// A champion skin; nothing reads its fields.
+  /// </summary>
+  public class Skin
+  {
+  }
+
+  /// <summary>
+  /// Champion ratings, from 0 to 10.
+  /// </summary>
+  public class Info
+  {
+    public long Attack { get; set; }
+
+    public long Defense { get; set; }
+
+    public long Magic { get; set; }
+
+    public long Difficulty { get; set; }
+  }
+
+  /// <summary>
+  /// A champion spell; the fourth is the ultimate.
+  /// </summary>
+  public class Spell
+  {
+    /// <summary>
+    /// One entry per rank, in seconds.
+    /// </summary>
+    public List<long> Cooldown { get; set; }
+  }
+
+  /// <summary>
+  /// The champion's passive; nothing reads its fields.
+  /// </summary>
+  public class Passive
+  {
+  }
+
+  /// <summary>
+  /// A recommended item build; nothing reads its fields.
+  /// </summary>
+  public class Recommended
+  {
+  }
+
+  /// <summary>
   /// Block of recommended items for Champion.
   /// </summary>
   public class Block

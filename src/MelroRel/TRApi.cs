@@ -11,6 +11,30 @@ namespace MelroRel
 {
   #region Summoner Objection Classes
 
+  /// <summary>
+  /// A summoner as Riot's summoner-v4 API answers it; region is set by FindSummonerByName.
+  /// </summary>
+  public class Summoner
+  {
+    public string id;
+    public string accountId;
+    public string name;
+    public long summonerLevel;
+    public string region;
+
+    /// <summary>
+    /// Asks Riot's spectator-v4 API for this summoner's live game; null when the summoner is in none.
+    /// </summary>
+    public ActiveGame GetActiveGame()
+    {
+      string webPage = TRApiUtils.GetURL("https://" + region.ToLower() + ".api.riotgames.com/lol/spectator/v4/active-games/by-summoner/" + id + "?api_key=" + TRApiUtils.GetApiKey());
+      if (webPage.StartsWith("{\"status\":"))
+        return null;
+      File.WriteAllText(Settings.lastGamePlayedFileLocation, webPage);
+      return JsonConvert.DeserializeObject<ActiveGame>(webPage, Settings.jsonSettings);
+    }
+  }
+
   public class TRApiHTTPError
   {
     public Dictionary<string, string> status;

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using MelroRel;
 using Newtonsoft.Json;
 using Seltania.Properties;
+using Settings = Seltania.Properties.Settings;
 
 namespace Seltania
 {
@@ -89,7 +90,9 @@ namespace Seltania
 
                 b_StopMatchMonitor.Enabled = false;
                 b_StopMatchMonitor.Visible = false;
-            
+
+            if (Settings.Default.AutoStart)
+                b_StartMatchMonitor_Click(this, EventArgs.Empty);
         }
 
         /// <summary>
@@ -143,7 +146,7 @@ namespace Seltania
 
         private void b_ShowChampionForm_Click(object sender, EventArgs e)
         {
-            MessageBox.Show("You need to fix how the f_Champions form uses the new TRApi object");
+            new f_Champions().Show();
         }
 
         private void b_ShowSummonerSpellForm_Click(object sender, EventArgs e)
