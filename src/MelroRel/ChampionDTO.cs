@@ -131,14 +131,10 @@ namespace MelroRel
   }
 
   /// <summary>
-  /// Champion image/memory information.
+  /// Champion image/memory information, in the same form as a summoner spell's image.
   /// </summary>
-  public class Image
+  public class Image : SummonerSpell.SummonerSpellImage
   {
-    /// <summary>
-    /// File name of the icon under img/champion.
-    /// </summary>
-    public string Full { get; set; }
   }
 
   /// <summary>

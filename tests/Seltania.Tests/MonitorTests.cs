@@ -13,6 +13,12 @@ namespace Seltania.Tests
     [Collection("StandIn")]
     public class MonitorTests
     {
+        private static void StartMonitoring(f_Startup startup, string summonerName)
+        {
+            startup.Controls["tb_SummonerName"].Text = summonerName;
+            StandIn.Call(startup, "b_StartMatchMonitor_Click", startup, EventArgs.Empty);
+        }
+
         [Fact]
         public void FindSummonerByNameTriesEveryRegionInTurn()
         {
@@ -65,8 +71,7 @@ namespace Seltania.Tests
                 try
                 {
                     startup.Show();
-                    startup.Controls["tb_SummonerName"].Text = StandIn.InGame;
-                    StandIn.Call(startup, "b_StartMatchMonitor_Click", startup, EventArgs.Empty);
+                    StartMonitoring(startup, StandIn.InGame);
                     Assert.All(startup.overlayDisplayForms, form => Assert.IsType<f_ChampionOverlayTemplate>(form));
                     Assert.Equal(places, startup.overlayDisplayForms.Select(form => form.Location));
 
@@ -74,8 +79,7 @@ namespace Seltania.Tests
                     Assert.Equal(5, startup.overlayDisplayForms.Count);
                     Assert.False(startup.Controls["b_StartMatchMonitor"].Visible);
 
-                    startup.Controls["tb_SummonerName"].Text = StandIn.NotInGame;
-                    StandIn.Call(startup, "b_StartMatchMonitor_Click", startup, EventArgs.Empty);
+                    StartMonitoring(startup, StandIn.NotInGame);
                     Assert.Empty(startup.overlayDisplayForms);
                     Assert.True(startup.Controls["b_StartMatchMonitor"].Visible);
                 }
@@ -96,8 +100,7 @@ namespace Seltania.Tests
                 try
                 {
                     startup.Show();
-                    startup.Controls["tb_SummonerName"].Text = StandIn.InGame;
-                    StandIn.Call(startup, "b_StartMatchMonitor_Click", startup, EventArgs.Empty);
+                    StartMonitoring(startup, StandIn.InGame);
                     StandIn.Call(startup, "GameMonitorTimer_Tick", startup, EventArgs.Empty);
                     StandIn.Call(startup, "b_StopMatchMonitor_Click", startup, EventArgs.Empty);
                     Assert.Empty(startup.overlayDisplayForms);
