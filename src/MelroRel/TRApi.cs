@@ -70,8 +70,13 @@ namespace MelroRel
       catch (WebException ex)
       {
         // ex.Response is null when no response arrived at all, such as for a DNS or connection
-        // failure.
+        // failure; that failure is returned as a status body too.
         WebResponse errorResponse = ex.Response;
+        if (errorResponse == null)
+        {
+          System.Console.WriteLine("Error in GetURL(): " + ex.Message + "\n\"" + url.Split('?')[0] + "\"");
+          return JsonConvert.SerializeObject(new TRApiHTTPError { status = new Dictionary<string, string> { { "message", ex.Message } } });
+        }
         using (Stream responseStream = errorResponse.GetResponseStream())
         {
           StreamReader reader = new StreamReader(responseStream, Encoding.GetEncoding("utf-8"));

@@ -23,11 +23,14 @@ namespace Seltania.Tests
         }
 
         [Fact]
-        public void GetURLReturnsTheErrorBodyOfA404()
+        public void GetURLReturnsTheErrorBodyOfA404OrAStatusWithoutAResponse()
         {
             string body = TRApiUtils.GetURL("https://kr.api.riotgames.com/lol/summoner/v4/summoners/by-name/Nobody?api_key=x");
             Assert.StartsWith("{\"status\":", body);
             Assert.Contains("404", body);
+
+            using (new NoConnection())
+                Assert.StartsWith("{\"status\":", TRApiUtils.GetURL("https://kr.api.riotgames.com/lol/summoner/v4/summoners/by-name/Nobody?api_key=x"));
         }
 
         [Fact]

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using MelroRel;
 using Xunit;
@@ -50,6 +52,29 @@ namespace Seltania.Tests
             Settings.Default.SummonerRegion = summonerRegion;
             Settings.Default.AutoStart = autoStart;
             Settings.Default.Save();
+        }
+    }
+
+    /// <summary>
+    /// Sends every web request through a proxy at a closed local port, so that none gets a response,
+    /// as with no network connection, until disposed.
+    /// </summary>
+    public sealed class NoConnection : IDisposable
+    {
+        private readonly IWebProxy proxy = WebRequest.DefaultWebProxy;
+
+        public NoConnection()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            WebRequest.DefaultWebProxy = new WebProxy("http://localhost:" + port);
+        }
+
+        public void Dispose()
+        {
+            WebRequest.DefaultWebProxy = proxy;
         }
     }
 
