@@ -44,8 +44,7 @@ namespace Seltania
 
 
     /// <summary>
-    /// Size receives (_height, _width) in that order, so the width and height are swapped unless
-    /// both are equal.
+    /// The picture is _width wide and _height high.
     /// </summary>
     public ButtonTimerPicture(string _url,
                              Int64 _maxTime,
@@ -64,7 +63,7 @@ namespace Seltania
       m_grayImage = m_sourceImage.ToGrayScale();
 
       this.BorderStyle = BorderStyle.None;
-      this.Size = new Size(_height, _width);
+      this.Size = new Size(_width, _height);
       this.SizeMode = PictureBoxSizeMode.StretchImage;
       this.Location = new Point(0, 0);
       this.BackColor = Color.Green;
@@ -275,7 +274,9 @@ namespace Seltania
     {
       if (disposing)
       {
-        // Only the gray image is disposed here; the shown Image is left to the base PictureBox.
+        // The timer stops with the control; the shown Image is left to the base PictureBox.
+        timer.Dispose();
+        m_sourceImage.Dispose();
         m_grayImage.Dispose();
       }
       base.Dispose(disposing);

@@ -16,7 +16,7 @@ namespace Seltania
 {
     public partial class f_Startup : Form
     {
-        private static readonly string apiKey = File.ReadAllText("apiKey.txt");
+        private static readonly string apiKey = TRApiUtils.GetApiKey();
 
         private Summoner summoner;
 
@@ -45,7 +45,7 @@ namespace Seltania
             if (!MelroRel.TRApi.Instance.Initialize(apiKey))
             {
                 MessageBox.Show("Critical error! The Riot API key is invalid. The program will now close.", "Invalid API Key", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Application.Exit();
+                Environment.Exit(1);
             }
 
             // Load the user settings into memory
@@ -66,9 +66,16 @@ namespace Seltania
             if (!File.Exists("update.exe"))
             {
                 Console.WriteLine("update.exe is missing. Downloading it now...");
-                WebClient wc = new WebClient();
-                wc.DownloadFile("https://updates.example/app/master/update.exe", "update.exe");
-                Console.WriteLine("update.exe downloaded.");
+                try
+                {
+                    using (WebClient wc = new WebClient())
+                        wc.DownloadFile("https://updates.example/app/master/update.exe", "update.exe");
+                    Console.WriteLine("update.exe downloaded.");
+                }
+                catch (WebException ex)
+                {
+                    Console.WriteLine("update.exe could not be downloaded: " + ex.Message);
+                }
             }
 
             // Check for a new update
@@ -103,7 +110,12 @@ namespace Seltania
             Console.WriteLine("Verifying version...");
 
             // Get the latest version from the web
-            Version newVersion = new Version(TRApiUtils.GetURL("https://updates.example/app/master/version.txt"));
+            Version newVersion;
+            if (!Version.TryParse(TRApiUtils.GetURL("https://updates.example/app/master/version.txt"), out newVersion))
+            {
+                Console.WriteLine("The latest version could not be read.");
+                return;
+            }
             Console.WriteLine("Latest version from web: " + newVersion.ToString());
             Console.WriteLine("Current version of app: " + Assembly.GetExecutingAssembly().GetName().Version.ToString());
             if (Assembly.GetExecutingAssembly().GetName().Version.CompareTo(newVersion) < 0)
@@ -198,6 +210,7 @@ namespace Seltania
                 Console.WriteLine("Summoner Level: " + summoner.summonerLevel);
                 Console.WriteLine("Summoner Region: " + summoner.region);
 
+                GameMonitorTimer.Start();
                 MonitorSummonerGame();
             }
         }
@@ -225,11 +238,12 @@ namespace Seltania
             currentActiveGame = summoner.GetActiveGame();
             if (currentActiveGame == null)
             {
-                b_StartMatchMonitor.Visible = true;
-                b_StartMatchMonitor.Enabled = true;
+                // Still monitoring, waiting for a game to start
+                b_StartMatchMonitor.Visible = false;
+                b_StartMatchMonitor.Enabled = false;
 
-                b_StopMatchMonitor.Visible = false;
-                b_StopMatchMonitor.Enabled = false;
+                b_StopMatchMonitor.Visible = true;
+                b_StopMatchMonitor.Enabled = true;
                 ClearOverlayForms();
                 return;
             }

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using MelroRel;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -61,7 +63,7 @@ namespace Seltania.Tests
         }
 
         [Fact]
-        public void MonitoringOpensOverlaysAtTheSavedPlacesAndClosesThemWithoutAGame()
+        public void MonitoringOpensOverlaysAtTheSavedPlacesAndClosesThemWithoutAGameButGoesOn()
         {
             List<Point> places = Enumerable.Range(0, 5).Select(i => new Point(30 + i, 60 * i)).ToList();
             File.WriteAllText("form_locations.json", JsonConvert.SerializeObject(places));
@@ -81,13 +83,32 @@ namespace Seltania.Tests
 
                     StartMonitoring(startup, StandIn.NotInGame);
                     Assert.Empty(startup.overlayDisplayForms);
-                    Assert.True(startup.Controls["b_StartMatchMonitor"].Visible);
+                    Assert.False(startup.Controls["b_StartMatchMonitor"].Visible);
+                    Assert.True(startup.Controls["b_StopMatchMonitor"].Visible);
                 }
                 finally
                 {
                     startup.ClearOverlayForms();
                     File.Delete("form_locations.json");
                 }
+            }
+        }
+
+        [Fact]
+        public void AnUnknownNameStopsTheWatchAndAFoundSummonerStartsItAgain()
+        {
+            using (new SavedSettings())
+            using (f_Startup startup = new f_Startup())
+            using (Timer answerMessage = new Timer { Interval = 200 })
+            {
+                startup.Show();
+                answerMessage.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(form => form.Text == "404").ToList().ForEach(form => form.Close());
+                answerMessage.Start();
+                Timer monitor = (Timer)typeof(f_Startup).GetField("GameMonitorTimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(startup);
+                StartMonitoring(startup, "Nobody Plays This");
+                Assert.False(monitor.Enabled);
+                StartMonitoring(startup, StandIn.NotInGame);
+                Assert.True(monitor.Enabled);
             }
         }
 

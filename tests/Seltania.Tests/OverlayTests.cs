@@ -78,6 +78,14 @@ namespace Seltania.Tests
                 StandIn.Call(ultimate, "MenuCancelTimer", ultimate, EventArgs.Empty);
                 Assert.Equal(original, ((Bitmap)ultimate.Image).GetPixel(20, 10));
                 Assert.False(label.Visible);
+
+                // A timer that runs out after its overlay closed, as when the game ends, is gone with it.
+                Mouse(ultimate, "OnMouseClick", MouseButtons.Left);
+                for (int i = 0; i < 6; i++)
+                    StandIn.Call(ultimate, "MenuMinus20Seconds", ultimate, EventArgs.Empty);
+                overlay.Close();
+                for (DateTime end = DateTime.Now.AddSeconds(1.5); DateTime.Now < end; )
+                    Application.DoEvents();
             }
         }
 

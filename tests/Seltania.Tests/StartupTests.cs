@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -35,13 +36,49 @@ namespace Seltania.Tests
         }
 
         [Fact]
-        public void UpdateCheckDownloadsTheMissingUpdaterAndAsksNothingWhenUpToDate()
+        public void WithoutAKeyTheAppShowsTheInvalidKeyMessageAndClosesAtOnce()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "seltania-without-key");
+            Directory.CreateDirectory(folder);
+            File.Delete(Path.Combine(folder, "apiKey.txt"));
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Seltania.exe") + "\"") { WorkingDirectory = folder, UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process app = Process.Start(start))
+            {
+                bool answered = false;
+                for (int i = 0; i < 30 && !app.WaitForExit(1000); i++)
+                {
+                    // Answers the message box with Enter, as its user would.
+                    using (Process xdotool = Process.Start("xdotool", "search --name \"Invalid API Key\" windowfocus key Return"))
+                    {
+                        xdotool.WaitForExit();
+                        answered |= xdotool.ExitCode == 0;
+                    }
+                }
+                if (!app.HasExited)
+                    app.Kill();
+                Assert.True(answered);
+                Assert.Equal(1, app.ExitCode);
+                Assert.DoesNotContain("Settings loaded.", app.StandardOutput.ReadToEnd());
+            }
+        }
+
+        [Fact]
+        public void UpdateCheckDownloadsTheMissingUpdaterAndAsksNothingWhenUpToDateOrUnreachable()
         {
             File.Delete("update.exe");
             using (f_Startup startup = new f_Startup())
             {
                 startup.Show();
                 Assert.True(File.Exists("update.exe"));
+                Assert.True(startup.Visible);
+            }
+
+            File.Delete("update.exe");
+            using (f_Startup startup = new f_Startup())
+            {
+                using (new NoConnection())
+                    startup.Show();
+                Assert.False(File.Exists("update.exe"));
                 Assert.True(startup.Visible);
             }
         }
