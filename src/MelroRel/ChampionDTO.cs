@@ -27,7 +27,7 @@ namespace MelroRel
     public string Version { get; set; }
 
     /// <summary>
-    /// Data Dragon value for the champion spells.
+    /// The champions, keyed by Id.
     /// </summary>
     public Dictionary<string, Champion> Data { get; set; }
 
@@ -291,7 +291,7 @@ namespace MelroRel
   }
 
   /// <summary>
-  /// Link and Key are types whose code is not shown here.
+  /// A spell variable: what it scales with, and by how much.
   /// </summary>
   public class Var
   {

@@ -54,18 +54,15 @@ namespace MelroRel
         return false;
 
       apiKey = key;
-      gameVersionHistory = JsonConvert.DeserializeObject<List<String>>(TRApiUtils.GetURL("https://ddragon.leagueoflegends.com/api/versions.json"));
+      gameVersionHistory = JsonConvert.DeserializeObject<List<String>>(TRApiUtils.GetURL(Settings.versionURL));
       // Index 0 is taken as the current patch, so the version list must be newest first and
       // non-empty.
       currentGameVersion = gameVersionHistory[0];
 
-      championList = new ChampionList();
-      // The placeholder list assigned above is replaced by the deserialized result. A null result
-      // makes the Count call below throw.
+      // A null result makes the Count call below throw.
       championList = JsonConvert.DeserializeObject<ChampionList>(TRApiUtils.GetURL("http://ddragon.leagueoflegends.com/cdn/" + currentGameVersion + "/data/en_US/championFull.json"), Settings.jsonSettings); 
       System.Console.WriteLine("Champions loaded: " + championList.Data.Count.ToString());
 
-      summonerSpellList = new SummonerSpellList();
       summonerSpellList = JsonConvert.DeserializeObject<SummonerSpellList>(TRApiUtils.GetURL("https://ddragon.leagueoflegends.com/cdn/" + currentGameVersion + "/data/en_US/summoner.json"), Settings.jsonSettings);
       System.Console.WriteLine("Summoner spells loaded: " + summonerSpellList.Data.Count.ToString());
 
@@ -92,7 +89,7 @@ namespace MelroRel
         // is detected here.
         if (webPage.StartsWith("{\"status\":"))
           continue;
-        File.WriteAllText("tmp\\last_summoner.json", webPage);
+        File.WriteAllText(Settings.lastSummonerFileLocation, webPage);
         Summoner summoner = JsonConvert.DeserializeObject<Summoner>(webPage, Settings.jsonSettings);
         summoner.region = region.ToString();
         System.Console.WriteLine(webPage);
@@ -116,7 +113,7 @@ namespace MelroRel
       if (webPage.StartsWith("{\"status\":"))
         return null;
 
-      File.WriteAllText("tmp\\last_summoner.json", webPage);
+      File.WriteAllText(Settings.lastSummonerFileLocation, webPage);
       // The name becomes part of a file path, so a name containing "..\" could point outside tmp;
       // the check below writes the file only when it stays inside tmp.
       string playerFile = "tmp\\player_" + name + ".txt";

@@ -9,7 +9,7 @@ using Newtonsoft.Json.Converters;
 
 namespace MelroRel
 {
-  #region Summoner Objection Classes
+  #region Summoner Object Classes
 
   /// <summary>
   /// A summoner as Riot's summoner-v4 API answers it; region is set by FindSummonerByName.
