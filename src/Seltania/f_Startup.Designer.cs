@@ -41,7 +41,7 @@ namespace Seltania
             this.tb_SummonerName.Name = "tb_SummonerName";
             this.tb_SummonerName.Size = new System.Drawing.Size(163, 20);
             this.tb_SummonerName.TabIndex = 2;
-            this.tb_SummonerName.TextChanged += new System.EventHandler(this.tb_API_Name_TextChanged);
+            this.tb_SummonerName.TextChanged += new System.EventHandler(this.tb_SummonerName_TextChanged);
             // 
             // b_ShowSummonerSpellForm
             // 

@@ -38,7 +38,7 @@ namespace Seltania
             overlayDisplayForms = new List<Form>();
 
             // Check the current version and save it to the disk for the update application
-            File.WriteAllText("version.txt", Assembly.GetExecutingAssembly().GetName().Version.ToString());
+            File.WriteAllText(MelroRel.Settings.versionFileName, Assembly.GetExecutingAssembly().GetName().Version.ToString());
 
 
             // Initialize the Riot API Backend
@@ -63,13 +63,13 @@ namespace Seltania
         private void f_Startup_Load(object sender, EventArgs e)
         {
             // Check for updater install. Try to download it if it's missing.
-            if (!File.Exists("update.exe"))
+            if (!File.Exists(MelroRel.Settings.updateEXEFileName))
             {
                 Console.WriteLine("update.exe is missing. Downloading it now...");
                 try
                 {
                     using (WebClient wc = new WebClient())
-                        wc.DownloadFile("https://updates.example/app/master/update.exe", "update.exe");
+                        wc.DownloadFile("https://updates.example/app/master/update.exe", MelroRel.Settings.updateEXEFileName);
                     Console.WriteLine("update.exe downloaded.");
                 }
                 catch (WebException ex)
@@ -90,13 +90,13 @@ namespace Seltania
             combo_SummonerRegion.SelectedIndex = Settings.Default.SummonerRegion;
 
             // Start Game Monitoring automatically
-                GameMonitorTimer.Start();
+            GameMonitorTimer.Start();
 
-                b_StartMatchMonitor.Enabled = true;
-                b_StartMatchMonitor.Visible = true;
+            b_StartMatchMonitor.Enabled = true;
+            b_StartMatchMonitor.Visible = true;
 
-                b_StopMatchMonitor.Enabled = false;
-                b_StopMatchMonitor.Visible = false;
+            b_StopMatchMonitor.Enabled = false;
+            b_StopMatchMonitor.Visible = false;
 
             if (Settings.Default.AutoStart)
                 b_StartMatchMonitor_Click(this, EventArgs.Empty);
@@ -126,10 +126,10 @@ namespace Seltania
                 if (dr == DialogResult.Yes)
                 {
                     // Check for the update application
-                    if (File.Exists("update.exe"))
+                    if (File.Exists(MelroRel.Settings.updateEXEFileName))
                     {
                         // Launch the update application
-                        Process.Start("update.exe");
+                        Process.Start(MelroRel.Settings.updateEXEFileName);
 
                         // Close the app
                         Application.Exit();
@@ -166,7 +166,7 @@ namespace Seltania
             MessageBox.Show("Not available yet!", "Sorry...", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        private void tb_API_Name_TextChanged(object sender, EventArgs e)
+        private void tb_SummonerName_TextChanged(object sender, EventArgs e)
         {
             Settings.Default.SummonerName = tb_SummonerName.Text;
             Settings.Default.Save();
@@ -264,17 +264,15 @@ namespace Seltania
             else
             {
                 for (int j = 0; j < 5; j++)
-                    formLocations.Add(new Point(200, ( j * 100)));
+                    formLocations.Add(new Point(200, j * 100));
             }
 
             foreach (Participant thisParticipant in opposingTeam)
             {
-                SummonerSpell tempSpell1 = new SummonerSpell();
-                SummonerSpell tempSpell2 = new SummonerSpell();
-                tempSpell1 = TRApi.Instance.GetSummonerSpellByID(thisParticipant.Spell1Id);
-                tempSpell2 = TRApi.Instance.GetSummonerSpellByID(thisParticipant.Spell2Id);
+                SummonerSpell spell1 = TRApi.Instance.GetSummonerSpellByID(thisParticipant.Spell1Id);
+                SummonerSpell spell2 = TRApi.Instance.GetSummonerSpellByID(thisParticipant.Spell2Id);
 
-                f_ChampionOverlayTemplate newChampOverlay = new f_ChampionOverlayTemplate(thisParticipant, tempSpell1, tempSpell2);
+                f_ChampionOverlayTemplate newChampOverlay = new f_ChampionOverlayTemplate(thisParticipant, spell1, spell2);
                 overlayDisplayForms.Add(newChampOverlay);
                 newChampOverlay.Location = formLocations.ElementAt(i);
                 i++;
