@@ -40,7 +40,7 @@ namespace Seltania
     /// <summary>
     /// Holds the cursor offset within the control at the moment of the middle-button press.
     /// </summary>
-    private Point lastFormLocation;
+    private Point mouseDownLocation;
 
 
     /// <summary>
@@ -70,7 +70,7 @@ namespace Seltania
       this.Padding = Padding.Empty;
 
       // TIMER INITIALIZATION
-      Int32 labelSize = Convert.ToInt32(_height/3);
+      Int32 labelSize = _height / 3;
       // The label covers the bottom third: a height of 48 gives labelSize 16 at y = 32.
       timerLabel = new Label
       {
@@ -109,7 +109,7 @@ namespace Seltania
       this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.timerLabel_MouseMove);
       this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.timerLabel_MouseUp);
 
-      lastFormLocation = this.Location;
+      mouseDownLocation = this.Location;
     }
 
     //We need a function to be called when the timer's count down
@@ -147,7 +147,7 @@ namespace Seltania
       if (e.Button == MouseButtons.Middle)
       {
         this.isMouseDown = true;
-        this.lastFormLocation = e.Location;
+        this.mouseDownLocation = e.Location;
       }
     }
     private void timerLabel_MouseMove(object sender, MouseEventArgs e)
@@ -156,8 +156,8 @@ namespace Seltania
       {
         // Moves the whole host form by the cursor's movement since the press, not just this
         // control.
-        this.FindForm().Location = new Point(this.FindForm().Location.X - lastFormLocation.X + e.X,
-                                             this.FindForm().Location.Y - lastFormLocation.Y + e.Y);
+        this.FindForm().Location = new Point(this.FindForm().Location.X - mouseDownLocation.X + e.X,
+                                             this.FindForm().Location.Y - mouseDownLocation.Y + e.Y);
         this.FindForm().Update();
       }
     }
@@ -211,7 +211,7 @@ namespace Seltania
       timerCurSeconds -= 20;
     }
 
-    private void MenuCancelTimer(object sends, EventArgs e)
+    private void MenuCancelTimer(object sender, EventArgs e)
     {
       // The previous clone is disposed before being replaced, so repeated toggles do not leak GDI
       // handles.

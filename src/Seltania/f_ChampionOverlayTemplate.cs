@@ -15,7 +15,7 @@ namespace Seltania
         private Timer mainTimer;
 
         private bool isMouseDown = false;
-        private Point lastFormLocation = Point.Empty;
+        private Point mouseDownLocation = Point.Empty;
 
         // Variables for Controls
         private ButtonTimerPicture championButtonPic;
@@ -55,7 +55,7 @@ namespace Seltania
         private void f_ChampionOverlayTemplate_MouseDown(object sender, MouseEventArgs e)
         {
             isMouseDown = true;
-            lastFormLocation = e.Location;
+            mouseDownLocation = e.Location;
         }
 
         private void f_ChampionOverlayTemplate_MouseMove(object sender, MouseEventArgs e)
@@ -63,7 +63,7 @@ namespace Seltania
             if (isMouseDown)
             {
                 this.Location = new Point(
-                    (this.Location.X - lastFormLocation.X) + e.X, (this.Location.Y - lastFormLocation.Y) + e.Y);
+                    (this.Location.X - mouseDownLocation.X) + e.X, (this.Location.Y - mouseDownLocation.Y) + e.Y);
 
                 this.Update();
             }
