@@ -16,7 +16,7 @@ namespace MelroRel
     List<String> gameVersionHistory;
     string currentGameVersion;
 
-    string apiKey;
+    internal string apiKey;
 
     public Dictionary<int, string> ErrorCodes;
     public ChampionList championList;

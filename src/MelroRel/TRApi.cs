@@ -27,7 +27,7 @@ namespace MelroRel
     /// </summary>
     public ActiveGame GetActiveGame()
     {
-      string webPage = TRApiUtils.GetURL("https://" + region.ToLower() + ".api.riotgames.com/lol/spectator/v4/active-games/by-summoner/" + id + "?api_key=" + TRApiUtils.GetApiKey());
+      string webPage = TRApiUtils.GetURL("https://" + region.ToLower() + ".api.riotgames.com/lol/spectator/v4/active-games/by-summoner/" + id + "?api_key=" + TRApi.Instance.apiKey);
       if (webPage.StartsWith("{\"status\":"))
         return null;
       File.WriteAllText(Settings.lastGamePlayedFileLocation, webPage);
